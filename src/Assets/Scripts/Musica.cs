@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Musica : MonoBehaviour
+{
+
+
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}
