@@ -125,7 +125,7 @@ public class Jogador_scrip : MonoBehaviour
         body.velocity = new Vector2(move * speed_player * para_personagem * não_movimentar, body.velocity.y);
 
         mover_celular = Inputs.setas_direção;
-        body.velocity = new Vector2(mover_celular * speed_player * para_personagem * não_movimentar, body.velocity.y);
+        if (mover_celular != 0) body.velocity = new Vector2(mover_celular * speed_player * para_personagem * não_movimentar, body.velocity.y);
 
         
 
