@@ -79,6 +79,16 @@ static class Cena
         Engine.Frame();
     }
 
+    // E once the player may interact (after its first 0.5 s), then a few frames for what it changes.
+    public static void Interagir()
+    {
+        if (Time.time < 0.52f) Engine.Run(0.52f - Time.time);
+        Apertar();
+        Engine.Run(0.1f);
+    }
+
+    public static int Progresso => PlayerPrefs.GetInt("ProgreçãoNoJogo");
+
     // Walks with the "Horizontal" axis until x is reached, then lets go.
     public static void AndarAte(Transform quem, float x)
     {
