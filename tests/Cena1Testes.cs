@@ -8,12 +8,7 @@ public class Cena1Testes
     static Cena1Manager Cenario1(int idioma = 1)
     {
         var progresso = Cena.Nova(idioma: idioma);
-        var jogador = Cena.Corpo("Personagem", -10f);
-        jogador.AddComponent<AudioSource>();
-        var controle = jogador.AddComponent<Controls>();
-        controle.animPlayer = jogador.AddComponent<Animator>();
-        controle.animSombra = new GameObject("Sombra").AddComponent<Animator>();
-        (controle.minX, controle.maxX, controle.minY, controle.maxY) = (-20f, 20f, -5f, 5f);
+        var jogador = ControlesTestes.Jogador(-10f, 20f);
         new GameObject("Celular").AddComponent<Animator>();
         new GameObject("Fade").AddComponent<Animator>();
         var camera = Cena.Script<CameraController>(c => (c.alvo, c.MinimoX, c.MaximoX, c.MaximoY) = (jogador.transform, -20f, 20f, 5f));

@@ -3,13 +3,15 @@ using Xunit;
 
 public class ControlesTestes
 {
-    static Controls Jogador(GameObject corpo)
+    // The player of scene 1: Controls on a body with footsteps, kept within -limiteX..limiteX.
+    internal static Controls Jogador(float x, float limiteX)
     {
+        var corpo = Cena.Corpo("Personagem", x);
         corpo.AddComponent<AudioSource>();
         var controle = corpo.AddComponent<Controls>();
         controle.animPlayer = corpo.AddComponent<Animator>();
         controle.animSombra = new GameObject("Sombra").AddComponent<Animator>();
-        (controle.minX, controle.maxX, controle.minY, controle.maxY) = (-5f, 5f, -1f, 1f);
+        (controle.minX, controle.maxX, controle.minY, controle.maxY) = (-limiteX, limiteX, -1f, 1f);
         return controle;
     }
 
@@ -17,7 +19,7 @@ public class ControlesTestes
     public void Controls_anda_com_o_eixo_e_os_botoes_dentro_dos_limites_com_passos_e_animacoes()
     {
         Cena.Nova();
-        var jogador = Jogador(Cena.Corpo("Personagem", 0f));
+        var jogador = Jogador(0f, 5f);
         Input.SetAxis("Horizontal", 1f);
         Engine.Run(0.5f);
         Assert.Equal(0f, jogador.transform.position.x);
@@ -51,7 +53,7 @@ public class ControlesTestes
     public void Cameras_seguem_o_alvo_dentro_dos_limites_e_o_paralax_segue_a_camera()
     {
         Cena.Nova();
-        var jogador = Jogador(Cena.Corpo("Personagem", 0f));
+        var jogador = Jogador(0f, 5f);
         var alvo = Cena.Ponto(-30f, 9f);
         var controller = Cena.Script<CameraController>(c => (c.alvo, c.MinimoX, c.MaximoX, c.MinimoY, c.MaximoY) = (alvo, -10f, 10f, -2f, 2f));
         var principal = Cena.Script<Camera_Principal>(c => (c.alvo, c.MinimoX, c.MaximoX, c.MinimoY, c.MaximoY) = (alvo, -10f, 10f, -2f, 2f));

@@ -22,7 +22,7 @@ namespace UnityEngine
             foreach (var s in scripts.Where(s => s.Começou && s.gameObject.activeSelf)) s.Mensagem("FixedUpdate");
             Physics2D.Passo();
             foreach (var s in scripts.Where(s => s.Começou && s.gameObject.activeSelf)) s.Mensagem("Update");
-            var agora = Quadro * (double)Time.deltaTime + 1e-4;
+            var agora = Time.time + 1e-4;
             foreach (var r in rotinas.Where(r => r.vence <= agora).ToList())
             {
                 rotinas.Remove(r);
