@@ -121,10 +121,12 @@ public class CasaTestes
         Assert.Equal("Ela está dormindo muito tempo", Falar(corredor, 3));
         Falar(corredor, 1);
         Assert.Equal(11, Cena.Progresso);
-        Assert.True(Corredor(11).GismoSalaLoop.activeSelf);
+        corredor = Corredor(11);
+        Assert.True(corredor.GismoSalaLoop.activeSelf && !corredor.GismoSalaQaurtoDoBebe.activeSelf);
         Assert.False(Corredor(15).GismoSalaLoop.activeSelf);
 
         corredor = Corredor(16);
+        Assert.False(corredor.GismoSalaQaurtoDoBebe.activeSelf);
         Assert.Equal("Vanessa, eu não acredito no que você fez", Falar(corredor, 1));
         Assert.True(corredor.Texto.font == corredor.HomemFonte && corredor.Texto.color.r == 0f);
         Falar(corredor, 1);
@@ -156,6 +158,9 @@ public class CasaTestes
             Assert.True(string.IsNullOrEmpty(Falar(corredor, 1)));
             Assert.Equal(0, corredor.NumeroDialogo);
         }
+        corredor = Corredor(3);
+        MudarProgresso(corredor.ObjetoDeProgreção, 4);
+        Assert.Equal(" Que bom que você alimentou nossa filha, meu bem", Falar(corredor, 1));
     }
 
     // The kitchen at the saved progress: the switch at x 2, the bottle at 4, the medicines at 6.
@@ -185,6 +190,9 @@ public class CasaTestes
         Cena.Interagir();
         Assert.Equal(0.85f, cozinha.LuzGlobal.intensity);
         Assert.Equal(2, Cena.Progresso);
+        MudarProgresso(cozinha.ObjetoDeProgreção, 8);
+        Assert.True(cozinha.LuzGlobal.intensity == 0.18f && cozinha.CorpoMorto.activeSelf);
+        Assert.Equal(8, Cena.Progresso);
 
         Cozinha(2, 4f);
         Cena.Interagir();
@@ -345,9 +353,11 @@ public class CasaTestes
         Assert.Equal(1f, Chegar(3, 5).transform.position.x);
 
         Cena.Nova();
+        PlayerPrefs.SetInt("NumeroDaCenaAtual", 2);
         var numero = Cena.Script<NumeroDaCena>(n => n.NumerodaCena = 4);
         var controle = Cena.Script<CenaControleTeste>();
         Engine.Run(0.04f);
+        Assert.Equal((2, 4), (controle.NumeroDaCenaAnterior2, controle.NumeroDaCenaAtual2));
         numero.NumerodaCena = 6;
         Engine.Frame();
         Assert.Equal((6, 4, 6), (NumeroDaCena.ParaPassarNumerodaCena, controle.NumeroDaCenaAnterior2, controle.NumeroDaCenaAtual2));

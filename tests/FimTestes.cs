@@ -46,7 +46,12 @@ public class FimTestes
         Cena.AndarAte(jogador.transform, 8f);
         Cena.AndarAte(jogador.transform, 4f);
         Engine.Run(0.1f);
-        Assert.Equal((4, 15), (loop.ContadorDepoisDaPorta, Cena.Progresso));
+        Assert.Equal((4, 14), (loop.ContadorDepoisDaPorta, Cena.Progresso));
+        Assert.Equal((0.4f, true), (loop.LuzGlobal.intensity, loop.Feto3.activeSelf));
+        Cena.AndarAte(jogador.transform, 8f);
+        Cena.AndarAte(jogador.transform, 4f);
+        Engine.Run(0.1f);
+        Assert.Equal((6, 15), (loop.ContadorDepoisDaPorta, Cena.Progresso));
         Assert.Equal(0.25f, loop.LuzGlobal.intensity);
         Assert.True(loop.FetoFinal.activeSelf && loop.Chave.activeSelf);
 

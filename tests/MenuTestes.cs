@@ -13,25 +13,25 @@ public class MenuTestes
         Assert.True(menu.Apresentação.activeSelf && !menu.Canvas.activeSelf);
         Engine.Run(0.06f);
         Assert.True(!menu.Apresentação.activeSelf && menu.Canvas.activeSelf);
-        Assert.Equal(1, PlayerPrefs.GetInt("IdiomoLoad"));
-
-        menu.BotãoOpção();
-        Assert.True(menu.Capa2.activeSelf && menu.IconeCreditoEn.activeSelf && menu.IconeAtribuiçãoEn.activeSelf);
-        Assert.False(menu.Botão1.activeSelf || menu.Luzes.activeSelf || menu.IconeCreditoPt.activeSelf);
-        menu.MudaParaPortugues();
-        Engine.Frame();
         Assert.Equal(0, PlayerPrefs.GetInt("IdiomoLoad"));
-        menu.BotãoOpção();
-        Assert.True(menu.IconeCreditoPt.activeSelf && menu.IconeAtribuiçãoPt.activeSelf && !menu.IconeCreditoEn.activeSelf);
 
-        menu.BotãoAtribuiçoes();
-        Assert.True(menu.TelaAtribuições.activeSelf && !menu.Capa2.activeSelf && !menu.IconeCreditoPt.activeSelf);
-        menu.BotãoVoltar();
-        Assert.True(menu.Botão1.activeSelf && menu.Botão2.activeSelf && menu.Luzes.activeSelf);
-        Assert.False(menu.TelaAtribuições.activeSelf || menu.Seta.activeSelf);
+        menu.BotãoOpção();
+        Assert.True(menu.Capa2.activeSelf && menu.IconeCreditoPt.activeSelf && menu.IconeAtribuiçãoPt.activeSelf);
+        Assert.False(menu.Botão1.activeSelf || menu.Luzes.activeSelf || menu.IconeCreditoEn.activeSelf);
         menu.MudaParaIngles();
         Engine.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("IdiomoLoad"));
+        menu.BotãoOpção();
+        Assert.True(menu.IconeCreditoEn.activeSelf && menu.IconeAtribuiçãoEn.activeSelf && !menu.IconeCreditoPt.activeSelf);
+
+        menu.BotãoAtribuiçoes();
+        Assert.True(menu.TelaAtribuições.activeSelf && !menu.Capa2.activeSelf && !menu.IconeCreditoEn.activeSelf);
+        menu.BotãoVoltar();
+        Assert.True(menu.Botão1.activeSelf && menu.Botão2.activeSelf && menu.Luzes.activeSelf);
+        Assert.False(menu.TelaAtribuições.activeSelf || menu.Seta.activeSelf);
+        menu.MudaParaPortugues();
+        Engine.Frame();
+        Assert.Equal(0, PlayerPrefs.GetInt("IdiomoLoad"));
 
         menu.IniciarJogo();
         Assert.Equal("Cenario1", SceneManager.GetActiveScene().name);

@@ -75,5 +75,13 @@ public class PrimeiraVersaoTestes
         Assert.False(videoCelular.isPlaying);
         Engine.Run(0.5f);
         Assert.True(corpo.transform.position.x > 9.5f);
+
+        // The on-screen E, held, crouches once: 2.5 s and 5 s on, the player stands (facing left, as it came) though it is still held.
+        Cena.AndarAte(corpo.transform, 8.5f);
+        setas.seta_E_apertada();
+        Engine.Frame();
+        Assert.Equal(4, Cena.Condição(animador));
+        Engine.Run(7.6f);
+        Assert.Equal(1, Cena.Condição(animador));
     }
 }

@@ -31,6 +31,6 @@ public class CenaControleTeste : MonoBehaviour
 
     void LerInformação() //Fazer a leitura da ulima cena vizitada
     {
-        PlayerPrefs.GetInt("NumeroDaCenaAnterior", NumeroDaCenaAtual2);
+        NumeroDaCenaAtual2 = PlayerPrefs.GetInt("NumeroDaCenaAtual", NumeroDaCenaAtual2);
     }
 }

@@ -65,7 +65,7 @@ public class Controleteste : MonoBehaviour
             rigid.velocity = new Vector2(mov * velocidade, rigid.velocity.y);
 
             // Limitar movimento dentro do cenario
-            transform.position = new Vector3(Mathf.Clamp(transform.position.x, minX, maxX), Mathf.Clamp(transform.position.y, minY, maxY));
+            transform.position = new Vector3(Mathf.Clamp(transform.position.x, minX, maxX), Mathf.Clamp(transform.position.y, minY, maxY), transform.position.z);
 
 
             // Verificar se esta andando; tocar e desligar o som de passos 

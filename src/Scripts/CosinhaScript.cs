@@ -213,6 +213,7 @@ public class CosinhaScript : MonoBehaviour
     void Cena2_2()
     {
         LuzNormal();
+        AtivarGatinhodeInterropitor = false;
         Remedios.SetActive(true);
         Mamadeira.SetActive(true);
         Remedios.SetActive(true);

@@ -38,7 +38,7 @@ public class MainMenu : MonoBehaviour
         Seta.SetActive(false);
         TelaAtribuições.SetActive(false);
         gravaprogreção.GatilhoMudaIdioma = true;
-        gravaprogreção.MudaIdioma = 1;
+        gravaprogreção.MudaIdioma = PlayerPrefs.GetInt("IdiomoLoad", 1);
         IconeCreditoPt.SetActive(false);
         IconeCreditoEn.SetActive(false);
         IconeAtribuiçãoEn.SetActive(false);

@@ -87,6 +87,7 @@ public class Controle2 : MonoBehaviour
             PassarAInteração = true;
             return;
             }
+            BotãoE = false;
         }
         PassarAInteração = false;
     }
@@ -169,11 +170,10 @@ public class Controle2 : MonoBehaviour
                         sprite.flipX = true;
                         spriteSombra.flipX = true;
                  }
-                     if(NãoPodeAndar){
+        }else if(NãoPodeAndar){
                          TravadeMovimentação = 0;
                     animacaoAtual = 4;
                      }
-        }
         }else if(DadosDoBebe){
             {
                 teste = true;

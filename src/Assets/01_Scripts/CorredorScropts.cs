@@ -346,7 +346,7 @@ public Font HomemFonte;
     private void travas(){
         if(Progreção == 3 || Progreção == 2){
             travadefase = true;
-        }else if(Progreção >= 3 && Progreção <= 2){
+        }else if(Progreção < 18){
             travadefase = false;
         }else if(Progreção >= 18){
             travadefase = true;
@@ -381,7 +381,7 @@ public Font HomemFonte;
 
         if(Progreção <= 17){
             GismoMulher.SetActive(false);
-            GismoSalaQaurtoDoBebe.SetActive(true);
+            if(Progreção <= 10) GismoSalaQaurtoDoBebe.SetActive(true);
         }
 
         if(Progreção == 19){

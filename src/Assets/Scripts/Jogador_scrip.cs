@@ -102,6 +102,7 @@ public class Jogador_scrip : MonoBehaviour
             if (move == 0 && Input.GetKeyDown(KeyCode.E) && pode_agachar2 == true || mover_celular == 0 && aperta_E_celular == true && pode_agachar2 == true)
             {
                 StartCoroutine(Tempoaguachando());
+                Inputs.E_apertado = false;
                 teste2 = true;
             }
         }

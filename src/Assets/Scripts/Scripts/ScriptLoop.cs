@@ -309,7 +309,7 @@ public class ScriptLoop : MonoBehaviour
             Feto1.SetActive(false);
             Feto2.SetActive(false);
             Feto3.SetActive(true);
-            if(ContadorDepoisDaPorta == 4)
+            if(ContadorDepoisDaPorta == 6)
             {
                 gravaprogreção.GatilhoProgreção = true;
                 gravaprogreção.MudançaProgreção = 15;
