@@ -82,12 +82,11 @@ public class Controle2 : MonoBehaviour
         ControleGeralAnimação();
         ControleDeAnimação();
         if(Input.GetKeyDown(KeyCode.E) || BotãoE == true){
-            if(TravaBotãoE == false){
             BotãoE = false;
+            if(TravaBotãoE == false){
             PassarAInteração = true;
             return;
             }
-            BotãoE = false;
         }
         PassarAInteração = false;
     }
