@@ -81,9 +81,9 @@ public class SalaScript : MonoBehaviour
     {
         botãoE = Controle2.PassarAInteração; //Faz com que o Script seja igual a uma variavel dentro do Controle2
         Progreção = gravaprogreção.Progreção;
-        Texto.text = dialogo;
         RodarCenaSalar();
         ControleIdioma();
+        Texto.text = dialogo;
         RádioVoid();
 
     }

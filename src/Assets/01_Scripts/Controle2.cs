@@ -62,7 +62,7 @@ public class Controle2 : MonoBehaviour
 
     void FixedUpdate(){
         if(NãoPodeAndar == false){
-        rigid.velocity = new Vector2((mov + mov2) * velocidade * TravadeMovimentação, rigid.velocity.y);
+        rigid.velocity = new Vector2(Mathf.Clamp(mov + mov2, -1f, 1f) * velocidade * TravadeMovimentação, rigid.velocity.y);
         }
         if(NãoPodeAndar){
         rigid.velocity = new Vector2(rigid.velocity.x * 0, rigid.velocity.y);
@@ -71,12 +71,12 @@ public class Controle2 : MonoBehaviour
     void Update(){
        
         EfeitosSonoros();
-        Somatotalteste = (mov + mov2) * velocidade * TravadeMovimentação;
+        Somatotalteste = Mathf.Clamp(mov + mov2, -1f, 1f) * velocidade * TravadeMovimentação;
         RecebendoVariaveis();
         animSombra.SetInteger("Condição", animacaoAtual);
         animPlayer2.SetInteger("Condição", animacaoAtual);
         mov2 = Input.GetAxisRaw("Horizontal");
-        mov3 = mov + mov2;
+        mov3 = Mathf.Clamp(mov + mov2, -1f, 1f);
         Progreção = GravaProgreção.PassarProgreção;
         DadosDoBebe = QuartoDoBebeScript.DandoMamadeira;
         ControleGeralAnimação();

@@ -88,7 +88,6 @@ public Font HomemFonte;
         botãoE = Controle2.PassarAInteração;
         Progreção = gravaprogreção.Progreção;
 
-        Texto.text = dialogo;
         Progreço();
         travas();
         DetectorDeColisão();
@@ -97,6 +96,7 @@ public Font HomemFonte;
         ParaSomPassosCorredor();
         ControleDeSalas();
          ControleDeIdioma();
+        Texto.text = dialogo;
         
     }
     private void Progreço(){
