@@ -21,13 +21,13 @@ public class Movimentar_Personagem : MonoBehaviour
 
         if(Animação_andando_inicial_2 == true && variavel_d_ativação == true)
         {
-            StartCoroutine(ad());
+            StartCoroutine(animação_movimentoinicial());
         }
 
 
     }
 
-    IEnumerator ad()
+    IEnumerator animação_movimentoinicial()
     {
         animacao.SetInteger("Movimetação_inicial_animator", 1);
         yield return new WaitForSeconds(10f);
