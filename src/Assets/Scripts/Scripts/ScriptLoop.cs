@@ -380,7 +380,7 @@ public class ScriptLoop : MonoBehaviour
         {
             if (ColidiuPortaLoop == true && ProgreçãoLoop == 16)
             {
-                SceneManager.LoadSceneAsync(5 + 1); 
+                SceneManager.LoadSceneAsync(6);
             }
         }
     }
