@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 public class Controle2 : MonoBehaviour
@@ -125,7 +126,7 @@ public class Controle2 : MonoBehaviour
             somPasso.Stop();
         }
     }
-    private System.Collections.IEnumerator TempoParaAtivarOE(){
+    private IEnumerator TempoParaAtivarOE(){
         yield return new WaitForSeconds(0.5f);
         TravaBotãoE = false;
     }
@@ -254,12 +255,12 @@ public class Controle2 : MonoBehaviour
 
      
     }
-      private System.Collections.IEnumerator AtivarAnimação4(){
+      private IEnumerator AtivarAnimação4(){
         Animação4();
         yield return new WaitForSeconds(0.5f);
         ControledeAnimação = 0;
      }
-     private System.Collections.IEnumerator AtivarAnimação5(){
+     private IEnumerator AtivarAnimação5(){
         Animação5();
         yield return new WaitForSeconds(0.5f);
         ControledeAnimação = 0;
